@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class KinokoGenerator : MonoBehaviour {
+	private const int KINOKO_NUM = 7;
+	[SerializeField] GameObject[] Kinoko = new GameObject[KINOKO_NUM];
+	private float span = 2.0f, delta;
+	private int kinoko;
+	public bool kinokoFlag;
+	public int kinokoCount;
+
+	// Use this for initialization
+	void Start () {
+		kinokoFlag = true;
+		kinoko = 1;
+		kinokoCount = 0;
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (kinokoFlag) {
+			delta += Time.deltaTime;
+			// The first piece spawns at once because the count is 0; later ones wait over 2
+			// seconds after a release.
+			if (delta > span || kinokoCount == 0) {
+				delta = 0;
+				kinokoCount++;
+				kinokoFlag = false;
+				GameObject KINOKO = null;
+				// The upper bound is exclusive, so only indices 0 to 5 are used and slot 7 never
+				// spawns.
+				kinoko = Random.Range(1, 7);
+				if (Kinoko[kinoko-1] != null) {
+					KINOKO = (GameObject)Instantiate (Kinoko [kinoko-1]);
+					int stm_x = Random.Range (0, 0);
+					KINOKO.transform.position = new Vector3 (stm_x, 2.0f, 0f);
+				}
+			}
+		}
+	}
+}
