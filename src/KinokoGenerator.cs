@@ -27,9 +27,8 @@ public class KinokoGenerator : MonoBehaviour {
 				kinokoCount++;
 				kinokoFlag = false;
 				GameObject KINOKO = null;
-				// The upper bound is exclusive, so only indices 0 to 5 are used and slot 7 never
-				// spawns.
-				kinoko = Random.Range(1, 7);
+				// The upper bound is exclusive, so kinoko runs from 1 to KINOKO_NUM.
+				kinoko = Random.Range(1, KINOKO_NUM + 1);
 				if (Kinoko[kinoko-1] != null) {
 					KINOKO = (GameObject)Instantiate (Kinoko [kinoko-1]);
 					int stm_x = Random.Range (0, 0);

@@ -37,4 +37,18 @@ public class Tests {
 		Play ("270 400 down");
 		Assert.StartsWith ("TitleScene", Play ("270 400"));
 	}
+
+	[Fact]
+	public void AllSevenPiecesSpawn () {
+		Start ();
+		Play ("click");
+		Play ("wait 0.1");
+		for (int i = 0; i < 100; i++) {
+			Play ("270 600 down");
+			Play ("270 600");
+			Play ("wait 2.1");
+		}
+		for (int i = 1; i <= 7; i++)
+			Assert.Contains (Engine.objects, o => o.name == "Kinoko" + i);
+	}
 }
