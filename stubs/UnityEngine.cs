@@ -138,6 +138,7 @@ namespace UnityEngine {
 		public static void Open (string name) {
 			scene = name;
 			next = null;
+			started.Clear ();
 			objects = scenes[name] ().ToList ();
 		}
 
