@@ -26,13 +26,11 @@ public class KinokoGenerator : MonoBehaviour {
 				delta = 0;
 				kinokoCount++;
 				kinokoFlag = false;
-				GameObject KINOKO = null;
 				// The upper bound is exclusive, so kinoko runs from 1 to KINOKO_NUM.
 				kinoko = Random.Range(1, KINOKO_NUM + 1);
 				if (Kinoko[kinoko-1] != null) {
-					KINOKO = (GameObject)Instantiate (Kinoko [kinoko-1]);
-					int stm_x = Random.Range (0, 0);
-					KINOKO.transform.position = new Vector3 (stm_x, 2.0f, 0f);
+					GameObject KINOKO = Instantiate (Kinoko [kinoko-1]);
+					KINOKO.transform.position = new Vector3 (Random.Range (0, 0), 2.0f, 0f);
 				}
 			}
 		}
